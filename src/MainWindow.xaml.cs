@@ -1,0 +1,93 @@
+namespace LoadOnDemandWPFProblem
+{
+    using System;
+    using System.Collections.Generic;
+    using Telerik.Windows;
+    using Telerik.Windows.Controls;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Threading;
+    public partial class MainWindow : Window
+    {
+        /// <summary>
+        /// Holds only the most recently requested branch; a later request within the delay replaces
+        /// it before the earlier tick runs.
+        /// </summary>
+        private RadTreeViewItem currentItem;
+        public MainWindow()
+        {
+            this.InitializeComponent();
+
+            // An empty list, so this branch has no members to show.
+            var crowd1 = new Crowd("Singers", new List<Person>());
+            var crowd2 = new Crowd("Guitarists", new List<Person>()
+                                                         {
+                                                            new Person("Jimmy Page"),
+                                                            new Person("Slash"),
+                                                            new Person("Tonny Iommi"),
+                                                            new Person("Kirk Hammet")
+                                                         });
+            var source = new List<Crowd>() { crowd1, crowd2 };
+            this.DataContext = source;
+        }
+
+        /// <summary>
+        /// Leaves on-demand loading on for the branch, then turns it off on a timer tick instead of
+        /// inside this handler.
+        /// </summary>
+        private void treeView_LoadOnDemand(object sender, RadRoutedEventArgs e)
+        {
+            RadTreeViewItem item = e.OriginalSource as RadTreeViewItem;
+            currentItem = item;
+            // A new timer per request, so overlapping requests each get their own tick.
+            DispatcherTimer timer = new DispatcherTimer();
+            // 100 milliseconds.
+            timer.Interval = new TimeSpan(0,0,0,0,100);
+            timer.Tick += new EventHandler(loadOnDemandTimer_Tick);
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Runs on the UI thread because DispatcherTimer ticks there.
+        /// </summary>
+        private void loadOnDemandTimer_Tick(object sender, EventArgs e)
+        {
+            // After this, the branch no longer raises LoadOnDemand.
+            currentItem.IsLoadOnDemandEnabled = false;
+            (sender as DispatcherTimer).Stop();
+        }
+    }
+
+    public class Crowd
+    {
+        public Crowd(string crowdId, List<Person> people)
+        {
+            this.People = people;
+            this.CrowdId = crowdId;
+        }
+
+        public string CrowdId { get; set; }
+
+        public List<Person> People { get; set; }
+
+        public override string ToString()
+        {
+            return this.CrowdId;
+        }
+    }
+
+    public class Person
+    {
+        public string Name { get; set; }
+
+        public Person(string name)
+        {
+            this.Name = name;
+        }
+
+        public override string ToString()
+        {
+            return this.Name;
+        }
+    }
+}
