@@ -9,11 +9,6 @@ namespace LoadOnDemandWPFProblem
     using System.Windows.Threading;
     public partial class MainWindow : Window
     {
-        /// <summary>
-        /// Holds only the most recently requested branch; a later request within the delay replaces
-        /// it before the earlier tick runs.
-        /// </summary>
-        private RadTreeViewItem currentItem;
         public MainWindow()
         {
             this.InitializeComponent();
@@ -38,9 +33,9 @@ namespace LoadOnDemandWPFProblem
         private void treeView_LoadOnDemand(object sender, RadRoutedEventArgs e)
         {
             RadTreeViewItem item = e.OriginalSource as RadTreeViewItem;
-            currentItem = item;
             // A new timer per request, so overlapping requests each get their own tick.
             DispatcherTimer timer = new DispatcherTimer();
+            timer.Tag = item;
             // 100 milliseconds.
             timer.Interval = new TimeSpan(0,0,0,0,100);
             timer.Tick += new EventHandler(loadOnDemandTimer_Tick);
@@ -53,7 +48,7 @@ namespace LoadOnDemandWPFProblem
         private void loadOnDemandTimer_Tick(object sender, EventArgs e)
         {
             // After this, the branch no longer raises LoadOnDemand.
-            currentItem.IsLoadOnDemandEnabled = false;
+            ((sender as DispatcherTimer).Tag as RadTreeViewItem).IsLoadOnDemandEnabled = false;
             (sender as DispatcherTimer).Stop();
         }
     }
