@@ -14,15 +14,15 @@ namespace LoadOnDemandWPFProblem
             this.InitializeComponent();
 
             // An empty list, so this branch has no members to show.
-            var crowd1 = new Crowd("Singers", new List<Person>());
-            var crowd2 = new Crowd("Guitarists", new List<Person>()
+            var singers = new Crowd("Singers", new List<Person>());
+            var guitarists = new Crowd("Guitarists", new List<Person>()
                                                          {
                                                             new Person("Jimmy Page"),
                                                             new Person("Slash"),
                                                             new Person("Tonny Iommi"),
                                                             new Person("Kirk Hammet")
                                                          });
-            var source = new List<Crowd>() { crowd1, crowd2 };
+            var source = new List<Crowd>() { singers, guitarists };
             this.DataContext = source;
         }
 
