@@ -22,8 +22,7 @@ namespace LoadOnDemandWPFProblem
                                                             new Person("Tonny Iommi"),
                                                             new Person("Kirk Hammet")
                                                          });
-            var source = new List<Crowd>() { singers, guitarists };
-            this.DataContext = source;
+            this.DataContext = new List<Crowd>() { singers, guitarists };
         }
 
         /// <summary>
@@ -32,13 +31,12 @@ namespace LoadOnDemandWPFProblem
         /// </summary>
         private void treeView_LoadOnDemand(object sender, RadRoutedEventArgs e)
         {
-            RadTreeViewItem item = e.OriginalSource as RadTreeViewItem;
             // A new timer per request, so overlapping requests each get their own tick.
             DispatcherTimer timer = new DispatcherTimer();
-            timer.Tag = item;
+            timer.Tag = e.OriginalSource;
             // 100 milliseconds.
             timer.Interval = new TimeSpan(0,0,0,0,100);
-            timer.Tick += new EventHandler(loadOnDemandTimer_Tick);
+            timer.Tick += this.loadOnDemandTimer_Tick;
             timer.Start();
         }
 
